@@ -1,0 +1,7 @@
+/// <summary>
+/// Items that react to a look command.
+/// </summary>
+public interface ILookAt
+{
+    void OnLookAt();
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Items that react to being used on their own.
+/// </summary>
+public interface IUse
+{
+    void OnUse();
+}
