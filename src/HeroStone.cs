@@ -5,7 +5,7 @@ using UnityEngine;
 /// A stone dug up by the hoe. Thrown at the bear or the ground it comes back into the room; thrown
 /// onto the jump pad it is gone for good.
 /// </summary>
-public class HeroStone : Item, IPickUp, IUseWith {
+public class HeroStone : Item, ILookAt, IPickUp, IUseWith {
 
     public void OnLookAt()
     {

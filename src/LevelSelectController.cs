@@ -8,8 +8,8 @@ public class LevelSelectController : MonoBehaviour {
 	void Start () {
 		UnityEngine.UI.Button[] buttons=gameObject.GetComponentsInChildren<UnityEngine.UI.Button>();
 		int completed=PlayerPrefs.GetInt(GameState.COMPLETED_LEVELS, -2);
-		// Button i stands for room i+1; this relies on list Capacity, not Count.
-		for(int i=0; i<GameState.Rooms.Capacity-2; i++){
+		// Button i stands for room i+1; the Intro and the Outro have none.
+		for(int i=0; i<GameState.Rooms.Count-2; i++){
 			// A button opens once room i has been saved as completed, e.g. completed=1 unlocks
 			// buttons 0 and 1.
 			if(i<=completed){

@@ -15,7 +15,7 @@ public class PortalGun : Item, ILookAt, IUseWith
     /// <summary>
     /// Starts unidentified; the name "Portal gun" marks it as known and is what Machinegun checks.
     /// </summary>
-    public void OnStart()
+    public void Start()
     {
         Name = "Glowing gun";
     }
