@@ -80,6 +80,8 @@ public class Screen
 	public void RunUntilReady(Action<string> showLines)
 	{
 		float waited = 0;
+		// The time the player spent reading and typing is not one long frame.
+		clock.Restart();
 		do
 		{
 			float deltaTime = FixedDeltaTime;
