@@ -106,6 +106,6 @@ public class Screen
 			if (waited > StuckSeconds)
 				throw new InvalidOperationException("The game left nothing to do for " + StuckSeconds + " seconds.");
 		}
-		while (!((CanAct || Ended) && quiet > QuietSeconds));
+		while (!(quiet > QuietSeconds && (CanAct || Ended)));
 	}
 }
