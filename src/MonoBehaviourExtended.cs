@@ -5,8 +5,7 @@ using System.Collections;
 public class MonoBehaviourExtended : MonoBehaviour {
 
 	protected void ExecuteDelayed(float seconds, Action function){
-		// Scaled by timeScale because WaitForSeconds also counts scaled time.
-		StartCoroutine (DoExecuteDelayed (seconds*Time.timeScale, function));
+		StartCoroutine (DoExecuteDelayed (seconds, function));
 	}
 
 	private IEnumerator DoExecuteDelayed(float seconds, Action function){

@@ -23,6 +23,8 @@ public class StartTests : GameTest
 	[Fact]
 	public void LevelSelect_ShowsTheRoomsReachedInEarlierRuns()
 	{
+		// A list grown by adding rooms keeps spare capacity: Level select counts the rooms themselves.
+		Singleton<GameState>.Instance.Rooms.Capacity = 16;
 		Click("Level select");
 		Assert.Equal(new[] { "Back" }, Clickable);
 		Assert.Equal(Enumerable.Repeat("?", 6), Screen.Buttons().Where(b => !Screen.Clickable(b)).Select(Screen.Label));
