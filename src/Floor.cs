@@ -3,20 +3,17 @@ using System.Collections.Generic;
 
 public class Floor : Item, ILookAt {
 	public Knife Knife;
-	/// <summary>
-	/// This tracks whether the knife has been revealed, not whether it has been picked up.
-	/// </summary>
-	private bool knifePickedUp=false;
+	private bool knifeFound=false;
 	
 	public void OnLookAt(){
-		if(!knifePickedUp){
+		if(!knifeFound){
 			DisplayDialogue (new List<string>{
 				"=> Look at the floor.",
 				"There seems to be a knife on the floor."
 			});
 			// The knife appears only after the first look.
 			AddToRoom(Knife);
-			knifePickedUp=true;
+			knifeFound=true;
 		}
 		else{
 			DisplayDialogue(new List<string>{

@@ -49,21 +49,21 @@ public class ManholeCover : Item, ILookAt, IPickUp, IUseWith
     {
         if(item is Trash)
         {
-            Trash thrash = item as Trash;
+            Trash trash = item as Trash;
             // Either way the cover leaves the inventory and the trash is told via AddManholeCover;
             // only when the trash is not burning is the cover also placed back in the room.
-            if(!thrash.Burning)
+            if(!trash.Burning)
             {
                 DisplayDialogue(new List<string>{"=> Throw the manhole cover into the thrash.", "I guess I won't need it."});
                 Remove(this);
                 AddToRoom(this);
-                thrash.AddManholeCover();
+                trash.AddManholeCover();
             }
             else
             {
                 DisplayDialogue(new List<string>{"=> Throw the manhole cover into the fire.", "Why?", "=> Because fire.", "Fair enough."});
                 Remove(this);
-                thrash.AddManholeCover();
+                trash.AddManholeCover();
             }
         }
         else if(item is WaterCreature)
