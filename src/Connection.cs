@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Discorvered (name kept as is) is set by the portal and read by the other player to unlock
+/// Discorvered is set by the portal and read by the other player to unlock
 /// dialogue.
 /// </summary>
 public class Connection : Item, ILookAt
